@@ -6,8 +6,6 @@ using System.ComponentModel;
 
 namespace DevExpress.XtraReports.Web {
     using DevExpress.Web;
-    using DevExpress.Utils.Design;
-    using DevExpress.Web.Design;
     using DevExpressXtraReportsWebLocalizedDescriptionAttribute = global::DevExpressXtraReportsWebLocalizedDescriptionAttribute;
 
     /// <summary>

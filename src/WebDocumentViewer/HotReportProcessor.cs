@@ -1,7 +1,6 @@
 namespace DevExpress.XtraReports.Web.WebDocumentViewer {
     using System.Collections.Generic;
     using System.Linq.Expressions;
-    using DevExpress.Data.Utils;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.Native;
     using DevExpress.XtraReports.Native.DrillDown;
@@ -9,12 +8,9 @@ namespace DevExpress.XtraReports.Web.WebDocumentViewer {
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraReports.Web.Native;
     using DevExpress.XtraReports.Web.Native.ClientControls;
-    using DevExpress.XtraReports.Web.Native.ClientControls.DocumentInfo;
     using DevExpress.XtraReports.Web.Native.ClientControls.Services;
-    using DevExpress.XtraReports.Web.Native.NativeButtons;
     using DevExpress.XtraReports.Web.WebDocumentViewer.Native;
     using DevExpress.XtraReports.Web.WebDocumentViewer.Native.Services;
-    using DevExpress.XtraReports.Web.WebDocumentViewer.Native.ViewModel;
 
     /// <summary>
     /// Any of these dictionaries may be null; nothing here initializes them.

@@ -1,0 +1,4 @@
+namespace DevExpress.XtraReports.Web.ClientControls {
+    public class ExportedDocument {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DevExpress.XtraReports.Web.ClientControls {
+    public enum MenuItemContainer {
+        Toolbar,
+        Menu
+    }
+}

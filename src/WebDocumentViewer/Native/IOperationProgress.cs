@@ -1,0 +1,7 @@
+namespace DevExpress.XtraReports.Web.WebDocumentViewer.Native {
+    using System;
+
+    public interface IOperationProgress {
+        Exception OperationException { get; }
+    }
+}

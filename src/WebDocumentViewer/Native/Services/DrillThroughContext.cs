@@ -1,0 +1,4 @@
+namespace DevExpress.XtraReports.Web.WebDocumentViewer.Native.Services {
+    public class DrillThroughContext {
+    }
+}

@@ -1,0 +1,8 @@
+namespace DevExpress.XtraReports.Web.WebDocumentViewer.Native.Services {
+    public class GeneratedDocumentDetails {
+        public GeneratedDocumentDetails() {
+        }
+        public GeneratedDocumentDetails(GeneratedDocumentDetails details) {
+        }
+    }
+}

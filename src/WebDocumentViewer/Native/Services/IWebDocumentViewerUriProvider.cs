@@ -1,0 +1,6 @@
+namespace DevExpress.XtraReports.Web.WebDocumentViewer.Native.Services {
+    public interface IWebDocumentViewerUriProvider {
+        string GetAbsoluteUri(string relativePath);
+        string GetUri(string relativePath);
+    }
+}
