@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Web;
 using System.Web.Hosting;
@@ -36,6 +37,7 @@ public class DocumentViewerTests {
         }
         Assert.IsType<SalesReport>(resolver.Resolve(typeof(SalesReport).FullName));
         Assert.Null(resolver.Resolve("NoSuchReport"));
+        Assert.Null(resolver.Resolve(typeof(DocumentViewerTests).FullName));
     }
 
     class HashCodeGenerator : ReportHashCodeGeneratorBase {
@@ -145,23 +147,45 @@ public class DocumentViewerTests {
         Assert.Equal(new[] { 1, 1 }, new[] { runs, ticks });
     }
 
-    public class RequestHost : MarshalByRefObject {
-        public string[] Run() {
-            HttpContext.Current = new HttpContext(new SimpleWorkerRequest("page.aspx", "", new StringWriter()));
+    public class UriHandler : IHttpHandler, IRequiresSessionState {
+        public bool IsReusable { get { return false; } }
+        public void ProcessRequest(HttpContext context) {
             var provider = new WebDocumentViewerUriProvider();
+            WebDocumentViewerBootstrapper.SessionState = SessionStateBehavior.Default;
+            string withSession = provider.GetUri("~/viewer.axd");
             WebDocumentViewerBootstrapper.SessionState = SessionStateBehavior.Disabled;
-            return new[] { provider.GetAbsoluteUri("~/viewer.axd"), provider.GetUri("~/Reports/../viewer.axd"), new WebDocumentViewerUrlResolver().MapPath("~/Reports/a.xml") };
+            context.Response.Write(string.Join("|", withSession, provider.GetUri("~/Reports/../viewer.axd"), new WebDocumentViewerUrlResolver().MapPath("~/Reports/a.xml")));
+        }
+    }
+
+    public class RequestHost : MarshalByRefObject {
+        class Request : SimpleWorkerRequest {
+            readonly string path;
+            public Request(string path, TextWriter output) : base("", "", output) { this.path = path; }
+            public override string GetUriPath() { return path; }
+            public override string GetFilePath() { return path; }
+            public override string GetPathInfo() { return ""; }
+        }
+        public string Get(string path) {
+            var output = new StringWriter();
+            HttpRuntime.ProcessRequest(new Request(path, output));
+            return output.ToString();
         }
     }
 
     [Fact]
-    public void UrlsFollowTheApplicationOfTheRequest() {
+    public void UrlsFollowTheRequestAndItsCookielessSession() {
         string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Path.Combine(folder, "bin"));
         foreach(string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
             File.Copy(file, Path.Combine(folder, "bin", Path.GetFileName(file)));
+        File.WriteAllText(Path.Combine(folder, "web.config"), "<configuration><system.web><sessionState cookieless=\"UseUri\" />" +
+            "<httpHandlers><add verb=\"*\" path=\"*uri.axd\" type=\"DocumentViewerTests+UriHandler, Tests\" /></httpHandlers></system.web></configuration>");
         var host = (RequestHost)ApplicationHost.CreateApplicationHost(typeof(RequestHost), "/app", folder);
-        Assert.Equal(new[] { "/app/viewer.axd", "/app/viewer.axd", Path.Combine(folder, "Reports", "a.xml") }, host.Run());
+        // The first request is redirected to a path that carries the new session's id.
+        string sessionPath = Regex.Match(host.Get("/app/uri.axd"), @"/app/\([^/]+\)/").Value;
+        Assert.NotEmpty(sessionPath);
+        Assert.Equal(string.Join("|", sessionPath + "viewer.axd", "/app/viewer.axd", Path.Combine(folder, "Reports", "a.xml")), host.Get(sessionPath + "uri.axd"));
         Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "a.xml"), new WebDocumentViewerUrlResolver().MapPath("~/Reports/a.xml"));
     }
 
