@@ -1,5 +1,6 @@
 // Stand-in for the outside web controls library: the client-side events base class that keeps one
-// handler per event name, and the image settings types that the designer's dialog images use.
+// handler per event name, the image settings types that the designer's dialog images use, and the
+// attribute that keeps a type out of the help.
 using System;
 using System.Collections.Generic;
 
@@ -24,9 +25,11 @@ namespace DevExpress.Web {
             var names = new List<string>();
             AddEventNames(names);
             var result = new Dictionary<string, string>();
-            foreach(string name in names)
-                if(!string.IsNullOrEmpty(GetEventHandler(name)))
-                    result[name] = GetEventHandler(name);
+            foreach(string name in names) {
+                string handler = GetEventHandler(name);
+                if(!string.IsNullOrEmpty(handler))
+                    result[name] = handler;
+            }
             return result;
         }
     }
