@@ -14,10 +14,10 @@ namespace DevExpress.XtraReports.Web.WebDocumentViewer {
         /// Document and FaultMessage are fixed at construction; LoadedPageIndex and Hash remain
         /// settable afterwards.
         /// </summary>
-        public WebPreviewReadableDocument(Document document, GeneratedDocumentDetails documentDetails, string faulMessage)
+        public WebPreviewReadableDocument(Document document, GeneratedDocumentDetails documentDetails, string faultMessage)
             : base(documentDetails) {
             Document = document;
-            FaultMessage = faulMessage;
+            FaultMessage = faultMessage;
         }
     }
 }

@@ -17,12 +17,11 @@ namespace DevExpress.XtraReports.Web.WebDocumentViewer.Native {
             if(originalParameterType == typeof(DateTime) && clientValue == null) return true;
             bool res = base.TryNormalize(clientValue, originalParameterType, out result);
             if(res && originalParameterType == typeof(DateTime)) {
-                DateTime standartResult = (DateTime)result;
+                DateTime dateTimeResult = (DateTime)result;
                 // Local times become UTC, e.g. 10:00 local at UTC+3 gives 07:00 UTC. Utc and
                 // Unspecified kinds pass through unchanged.
-                if(standartResult.Kind == DateTimeKind.Local) {
-                    standartResult = standartResult.ToUniversalTime();
-                    result = standartResult;
+                if(dateTimeResult.Kind == DateTimeKind.Local) {
+                    result = dateTimeResult.ToUniversalTime();
                 }
             }
             return res;

@@ -19,7 +19,7 @@ namespace DevExpress.XtraReports.Web.WebDocumentViewer.Native.Services {
         readonly IReportStorage reportStorage;
         readonly IDocumentStorage documentStorage;
         readonly IDocumentStorageCachable documentStorageCachable; 
-        readonly IExportedDocumentStorage exportedDocumnetsStorage;
+        readonly IExportedDocumentStorage exportedDocumentsStorage;
         readonly WebDocumentViewerOperationLogger operationLogger;
         bool started;
         bool storageTimerStarted;
@@ -35,7 +35,7 @@ namespace DevExpress.XtraReports.Web.WebDocumentViewer.Native.Services {
             IReportManagementService reportManagementService, 
             IDocumentStorage documentStorage, 
             IReportStorage reportStorage,
-            IExportedDocumentStorage exportedDocumnetsStorage,
+            IExportedDocumentStorage exportedDocumentsStorage,
             WebDocumentViewerOperationLogger operationLogger
             ) {
             this.legacySettings = legacySettings;
@@ -52,7 +52,7 @@ namespace DevExpress.XtraReports.Web.WebDocumentViewer.Native.Services {
             // The document cache is cleaned only when the document storage also implements
             // IDocumentStorageCachable.
             this.documentStorageCachable = documentStorage as IDocumentStorageCachable;
-            this.exportedDocumnetsStorage = exportedDocumnetsStorage;
+            this.exportedDocumentsStorage = exportedDocumentsStorage;
             this.operationLogger = operationLogger;
             this.documentCacheExists = this.documentStorageCachable != null;
         }
@@ -86,7 +86,7 @@ namespace DevExpress.XtraReports.Web.WebDocumentViewer.Native.Services {
                 ClearCore("ReportStorage", reportStorage.Clear, noLegacySettings ? storageSettings.ReportTimeToLive : legacySettings.ReportTimeToLive);
                 // The exported document time-to-live always comes from storageSettings, even when
                 // legacy settings apply.
-                ClearCore("ExportedDocumentStorage", exportedDocumnetsStorage.Clear, storageSettings.ExportedDocumentTimeToLive);
+                ClearCore("ExportedDocumentStorage", exportedDocumentsStorage.Clear, storageSettings.ExportedDocumentTimeToLive);
             } finally {
                 storageTimerStarted = false;
             }
