@@ -31,9 +31,9 @@ namespace DevExpress.XtraReports.Web.WebDocumentViewer {
         /// </summary>
         public virtual string Generate(XtraReport report) {
             var parameters = new NestedParameterPathCollector().EnumerateParameters(report);
-            var drillDown = report.GetService<IDrillDownService>();
-            var drillDownService = DrillDownServiceExtensions.GetSerializableState(drillDown);
-            return ReportHashCodeGeneratorLogic.Generate(parameters, drillDownService).ToString();
+            var drillDownService = report.GetService<IDrillDownService>();
+            var drillDownState = DrillDownServiceExtensions.GetSerializableState(drillDownService);
+            return ReportHashCodeGeneratorLogic.Generate(parameters, drillDownState).ToString();
         }
     }
 }

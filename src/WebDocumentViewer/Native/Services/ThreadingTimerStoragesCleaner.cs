@@ -22,8 +22,8 @@ namespace DevExpress.XtraReports.Web.WebDocumentViewer.Native.Services {
         readonly IExportedDocumentStorage exportedDocumentsStorage;
         readonly WebDocumentViewerOperationLogger operationLogger;
         bool started;
-        bool storageTimerStarted;
-        bool cacheTimerStarted;
+        bool clearInProgress;
+        bool clearCacheInProgress;
         readonly bool documentCacheExists;
         Timer storageTimer;
         Timer cacheTimer;
@@ -79,30 +79,30 @@ namespace DevExpress.XtraReports.Web.WebDocumentViewer.Native.Services {
         void Clear() {
             // A tick that arrives while the previous pass still runs returns at once, so passes do
             // not overlap.
-            if(storageTimerStarted) return;
+            if(clearInProgress) return;
             try {
-                storageTimerStarted = true;
+                clearInProgress = true;
                 ClearCore("DocumentStorage", documentStorage.Clean, noLegacySettings ? storageSettings.DocumentTimeToLive : legacySettings.DocumentTimeToLive);
                 ClearCore("ReportStorage", reportStorage.Clear, noLegacySettings ? storageSettings.ReportTimeToLive : legacySettings.ReportTimeToLive);
                 // The exported document time-to-live always comes from storageSettings, even when
                 // legacy settings apply.
                 ClearCore("ExportedDocumentStorage", exportedDocumentsStorage.Clear, storageSettings.ExportedDocumentTimeToLive);
             } finally {
-                storageTimerStarted = false;
+                clearInProgress = false;
             }
         }
 
         void ClearCache() {
-            if(cacheTimerStarted) return;
+            if(clearCacheInProgress) return;
             try {
-                cacheTimerStarted = true;
+                clearCacheInProgress = true;
                 ClearCore("ReportCache", reportManagementService.Clean, noLegacySettings ? cacheSettings.ReportTimeToLive : legacySettings.ReportTimeToLive);
                 if(documentCacheExists)
                     ClearCore("DocumentCache", documentStorageCachable.ClearCache, cacheSettings.DocumentTimeToLive);
                 // Reached even when a container failed, because ClearCore swallows its exceptions.
                 operationLogger.CacheCleaned();
             } finally {
-                cacheTimerStarted = false;
+                clearCacheInProgress = false;
             }
         }
 
