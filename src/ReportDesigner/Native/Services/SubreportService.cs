@@ -32,18 +32,17 @@ namespace DevExpress.XtraReports.Web.ReportDesigner.Native.Services {
                 // "Invalid URL" fault.
                 if (ReportStorageService.IsValidUrl(reportUrl))
                     using (MemoryStream stream = new MemoryStream(ReportStorageService.GetData(reportUrl))) {
-                        XtraReport reportStorage = XtraReport.FromStream(stream, true);
+                        XtraReport report = XtraReport.FromStream(stream, true);
                         IDictionary<object, string> bindingIds;
                         // bindingIds is filled here and must be passed unchanged to both data
                         // source calls below, so the layout and the data source info refer to the
                         // same identifiers.
-                        string reportLayout = ReportLayoutJsonSerializer.GenerateReportLayoutJson(reportStorage, out bindingIds);
+                        string reportLayout = ReportLayoutJsonSerializer.GenerateReportLayoutJson(report, out bindingIds);
                         // Starts empty for each request, so no values carry over between calls.
                         IDictionary<string, object> functionValues = new Dictionary<string, object>();
-                        var reportDataSources = dataSourceFieldListService.GetReportDataSources(reportStorage, bindingIds, functionValues, true);
-                        DataSourceJson[] generate = dataSourcesInfoJSContentGenerator.Generate(reportDataSources.DataSources);
-                        DevExpress.XtraPrinting.WebClientUIControl.DataContracts.DataSourceInfo[] dataSources = ContractConverter.ConvertToContracts(generate);
-                        DataSourceRefInfo[] refInfo = dataSourceFieldListService.GetReportDataSourceRefInfo(reportStorage, bindingIds);
+                        var reportDataSources = dataSourceFieldListService.GetReportDataSources(report, bindingIds, functionValues, true);
+                        DevExpress.XtraPrinting.WebClientUIControl.DataContracts.DataSourceInfo[] dataSources = ContractConverter.ConvertToContracts(dataSourcesInfoJSContentGenerator.Generate(reportDataSources.DataSources));
+                        DataSourceRefInfo[] refInfo = dataSourceFieldListService.GetReportDataSourceRefInfo(report, bindingIds);
                         return new OpenSubreportResponse { DataSourceRefInfo = refInfo, DataSources = dataSources, ReportLayout = reportLayout };
                     }
                 throw new FaultException("Invalid URL");
@@ -55,11 +54,11 @@ namespace DevExpress.XtraReports.Web.ReportDesigner.Native.Services {
         /// report, then hands it and the URL to the given storage action while the stream is still
         /// open.
         /// </summary>
-        string setData(string reportLayoutJson, string reportUrl, Func<XtraReport, string, string> Func) {
+        string setData(string reportLayoutJson, string reportUrl, Func<XtraReport, string, string> storeReport) {
             byte[] reportData = ReportLayoutJsonSerializer.LoadFromJsonAndReturnXml(reportLayoutJson);
             using(MemoryStream stream = new MemoryStream(reportData)) {
-                XtraReport reportStorage = XtraReport.FromStream(stream, true);
-                return Func(reportStorage, reportUrl);
+                XtraReport report = XtraReport.FromStream(stream, true);
+                return storeReport(report, reportUrl);
             }
         }
         public void SetData(string reportLayoutJson, string reportUrl) {
@@ -67,11 +66,11 @@ namespace DevExpress.XtraReports.Web.ReportDesigner.Native.Services {
                 throw new FaultException("ReportStorageWebService is not registered");
             // Validation runs inside the callback, after the layout is parsed, so malformed JSON
             // fails before the URL is checked.
-            setData(reportLayoutJson, reportUrl, (x, y) => {
+            setData(reportLayoutJson, reportUrl, (report, url) => {
                 // Both the URL check and the write-permission check must pass; otherwise nothing
                 // is written and the call faults.
                 if(ReportStorageService.IsValidUrl(reportUrl) && ReportStorageService.CanSetData(reportUrl)) {
-                    ReportStorageService.SetData(x, y);
+                    ReportStorageService.SetData(report, url);
                 } else {
                     throw new FaultException("Invalid URL");
                 }
@@ -87,9 +86,7 @@ namespace DevExpress.XtraReports.Web.ReportDesigner.Native.Services {
         public string SetNewData(string reportLayoutJson, string reportUrl) {
             if(!ReportStorageWebService.IsRegister)
                 throw new FaultException("ReportStorageWebService is not registered");
-            return setData(reportLayoutJson, reportUrl, (x, y) => {
-                    return ReportStorageWebService.SetNewData(x, y);
-            });            
+            return setData(reportLayoutJson, reportUrl, ReportStorageWebService.SetNewData);
         }
     }
 }
