@@ -35,8 +35,7 @@ namespace DevExpress.XtraReports.Web {
         const string CustomizeOpenDialogName = "CustomizeOpenDialog";
         const string CustomizeToolboxName = "CustomizeToolbox";
         /// <summary>
-        /// Names the prefix for the viewer events, which are spelled out as literals below;
-        /// changing it alone renames nothing.
+        /// The prefix of the viewer events' names.
         /// </summary>
         const string ViewerPrefix = "Preview";
 
@@ -241,10 +240,10 @@ namespace DevExpress.XtraReports.Web {
         Editor("DevExpress.Web.Design.CommonDesignerEditor, " + WebDesignAssembly, typeof(UITypeEditor))        
         ]
         public string PreviewDocumentReady {
-            // Viewer event names are literals here and in AddEventNames; both places must stay in
+            // Viewer event names are built here and in AddEventNames; both places must stay in
             // step.
-            get { return GetEventHandler("PreviewDocumentReady"); }
-            set { SetEventHandler("PreviewDocumentReady", value); }
+            get { return GetEventHandler(ViewerPrefix + "DocumentReady"); }
+            set { SetEventHandler(ViewerPrefix + "DocumentReady", value); }
         }
 
         [
@@ -255,8 +254,8 @@ namespace DevExpress.XtraReports.Web {
         Editor("DevExpress.Web.Design.CommonDesignerEditor, " + WebDesignAssembly, typeof(UITypeEditor))        
         ]
         public string PreviewEditingFieldChanged {
-            get { return GetEventHandler("PreviewEditingFieldChanged"); }
-            set { SetEventHandler("PreviewEditingFieldChanged", value); }
+            get { return GetEventHandler(ViewerPrefix + "EditingFieldChanged"); }
+            set { SetEventHandler(ViewerPrefix + "EditingFieldChanged", value); }
         }
 
         [
@@ -267,8 +266,8 @@ namespace DevExpress.XtraReports.Web {
         Editor("DevExpress.Web.Design.CommonDesignerEditor, " + WebDesignAssembly, typeof(UITypeEditor))        
         ]
         public string PreviewParametersSubmitted {
-            get { return GetEventHandler("PreviewParametersSubmitted"); }
-            set { SetEventHandler("PreviewParametersSubmitted", value); }
+            get { return GetEventHandler(ViewerPrefix + "ParametersSubmitted"); }
+            set { SetEventHandler(ViewerPrefix + "ParametersSubmitted", value); }
         }
 
         [
@@ -279,8 +278,8 @@ namespace DevExpress.XtraReports.Web {
         Editor("DevExpress.Web.Design.CommonDesignerEditor, " + WebDesignAssembly, typeof(UITypeEditor))        
         ]
         public string PreviewParametersReset {
-            get { return GetEventHandler("PreviewParametersReset"); }
-            set { SetEventHandler("PreviewParametersReset", value); }
+            get { return GetEventHandler(ViewerPrefix + "ParametersReset"); }
+            set { SetEventHandler(ViewerPrefix + "ParametersReset", value); }
         }
 
         [
@@ -291,8 +290,8 @@ namespace DevExpress.XtraReports.Web {
         Editor("DevExpress.Web.Design.CommonDesignerEditor, " + WebDesignAssembly, typeof(UITypeEditor))        
         ]
         public string PreviewClick {
-            get { return GetEventHandler("PreviewClick"); }
-            set { SetEventHandler("PreviewClick", value); }
+            get { return GetEventHandler(ViewerPrefix + "Click"); }
+            set { SetEventHandler(ViewerPrefix + "Click", value); }
         }
 
         [
@@ -303,8 +302,8 @@ namespace DevExpress.XtraReports.Web {
         Editor("DevExpress.Web.Design.CommonDesignerEditor, " + WebDesignAssembly, typeof(UITypeEditor))        
         ]
         public string PreviewCustomizeElements {
-            get { return GetEventHandler("PreviewCustomizeElements"); }
-            set { SetEventHandler("PreviewCustomizeElements", value); }
+            get { return GetEventHandler(ViewerPrefix + "CustomizeElements"); }
+            set { SetEventHandler(ViewerPrefix + "CustomizeElements", value); }
         }
 
         [
@@ -315,8 +314,8 @@ namespace DevExpress.XtraReports.Web {
         Editor("DevExpress.Web.Design.CommonDesignerEditor, " + WebDesignAssembly, typeof(UITypeEditor))        
         ]
         public string PreviewCustomizeMenuActions {
-            get { return GetEventHandler("PreviewCustomizeMenuActions"); }
-            set { SetEventHandler("PreviewCustomizeMenuActions", value); }
+            get { return GetEventHandler(ViewerPrefix + "CustomizeMenuActions"); }
+            set { SetEventHandler(ViewerPrefix + "CustomizeMenuActions", value); }
         }
 
         /// <summary>
@@ -345,13 +344,13 @@ namespace DevExpress.XtraReports.Web {
 
             // The viewer events are listed after the designer ones; both lists must cover every
             // property above.
-            names.Add("PreviewClick");
-            names.Add("PreviewDocumentReady");
-            names.Add("PreviewEditingFieldChanged");
-            names.Add("PreviewParametersReset");
-            names.Add("PreviewParametersSubmitted");
-            names.Add("PreviewCustomizeElements");
-            names.Add("PreviewCustomizeMenuActions");
+            names.Add(ViewerPrefix + "Click");
+            names.Add(ViewerPrefix + "DocumentReady");
+            names.Add(ViewerPrefix + "EditingFieldChanged");
+            names.Add(ViewerPrefix + "ParametersReset");
+            names.Add(ViewerPrefix + "ParametersSubmitted");
+            names.Add(ViewerPrefix + "CustomizeElements");
+            names.Add(ViewerPrefix + "CustomizeMenuActions");
         }
     }
 }
